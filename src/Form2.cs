@@ -1,0 +1,53 @@
+using System;
+using System.Runtime.CompilerServices;
+using System.Text.RegularExpressions;
+using System.Windows.Forms;
+
+namespace BibleGen2 {
+  public partial class Form2 : Form {
+    private System.Collections.Generic.List<int> firstBook = new System.Collections.Generic.List<int>();
+    private System.Collections.Generic.List<int> secondBook = new System.Collections.Generic.List<int>();
+
+    public Form2() {
+      this.InitializeComponent();
+      string input = "Then God said, \"Let there be light\"; and there was light.";
+      Regex regex = new Regex("\\w+", RegexOptions.IgnoreCase | RegexOptions.Compiled);
+    }
+
+    /// <summary>
+    /// Books are matched by list index, so bookWithText must not have more books than allBooks.
+    /// </summary>
+    public void debug(System.Collections.Generic.List<Book> allBooks, System.Collections.Generic.List<BookWithVerses> bookWithText) {
+      // First pass: lists each chapter's verse count from allBooks, numbered from zero.
+      for (int index1 = 0; index1 < allBooks.Count; ++index1) {
+        string name1 = allBooks[index1].name;
+        for (int index2 = 0; index2 < allBooks[index1].versesPerChapter.Count; ++index2) {
+          int index3 = index2;
+          int num1 = allBooks[index1].versesPerChapter[index2];
+          this.firstBook.Add(num1);
+          string str = name1 + " Chapter #: " + index3.ToString() + " # of verses: " + num1.ToString();
+          this.listBox1.Items.Add((object) str);
+        }
+      }
+      // Second pass: compares counts with actual texts; chapter numbers here start at one.
+      for (int index1 = 0; index1 < bookWithText.Count; ++index1) {
+        string name1 = allBooks[index1].name;
+        for (int index2 = 0; index2 < bookWithText[index1].chapters.Count; ++index2) {
+          int num1 = index2 + 1;
+          int num2 = bookWithText[index1].chapters[index2].verses.Count;
+          string str1 = name1 + " Book Index #: " + index1.ToString() + "Chapter #: " + num1.ToString() +
+                        " # of verses: " + allBooks[index1].versesPerChapter[index2].ToString();
+          string str2 = name1 + " Book Index #: " + index1.ToString() + " Chapter #: " + num1.ToString() +
+                        " # of verses: " + num2.ToString();
+          this.listBox2.Items.Add((object) str2);
+          // Only the chapters where the count and the text disagree reach listBox3, each shown as
+          // a pair of lines.
+          if (allBooks[index1].versesPerChapter[index2] != num2) {
+            this.listBox3.Items.Add((object) str1);
+            this.listBox3.Items.Add((object) str2);
+          }
+        }
+      }
+    }
+  }
+}

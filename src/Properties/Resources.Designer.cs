@@ -1,0 +1,37 @@
+using System.Diagnostics;
+using System.Globalization;
+using System.Resources;
+using System.Runtime.CompilerServices;
+using System.CodeDom.Compiler;
+using System.ComponentModel;
+
+namespace BibleGen2.Properties {
+  [GeneratedCode("System.Resources.Tools.StronglyTypedResourceBuilder", "4.0.0.0")]
+  [DebuggerNonUserCode]
+  internal class Resources {
+    private static ResourceManager resourceMan;
+    private static CultureInfo resourceCulture;
+
+    internal Resources() {
+    }
+
+    [EditorBrowsable(EditorBrowsableState.Advanced)]
+    internal static ResourceManager ResourceManager {
+      get {
+        if (Resources.resourceMan == null)
+          Resources.resourceMan = new ResourceManager("BibleGen2.Properties.Resources", typeof (Resources).Assembly);
+        return Resources.resourceMan;
+      }
+    }
+
+    [EditorBrowsable(EditorBrowsableState.Advanced)]
+    internal static CultureInfo Culture {
+      get {
+        return Resources.resourceCulture;
+      }
+      set {
+        Resources.resourceCulture = value;
+      }
+    }
+  }
+}
