@@ -18,6 +18,7 @@ namespace BibleGen2 {
     }
 
     public void addVerses(int numVerses) {
+      this.versesPerChapter.Add(numVerses);
     }
   }
 }

@@ -201,8 +201,11 @@ namespace BibleGen2 {
               this.checkLineTwo(line);
             }
           }
+          this.test = new Form2();
+          this.test.debug(this.allBooks, this.bookWithText);
+          this.test.Show();
         } else {
-          MessageBox.Show("2nd File is in BibleGen2\\BibleGen2\u0008in\\Debug ");
+          MessageBox.Show("2nd File is in BibleGen2\\BibleGen2\\bin\\Debug ");
         }
       } catch (Exception ex) {
         MessageBox.Show(ex.ToString());
@@ -286,8 +289,8 @@ namespace BibleGen2 {
       // present.
       this.booksToGrabFrom = new List<int>();
       for (int index = 0; index < this.checkedListBox1.Items.Count; ++index) {
-        this.checkedListBox1.SetItemChecked(index, true);
         this.booksToGrabFrom.Add(index);
+        this.checkedListBox1.SetItemChecked(index, true);
       }
     }
 
