@@ -91,11 +91,11 @@ namespace BibleGen2 {
           // Counts come from bible.json and text from NKJV_bible.json; a chapter with fewer texts
           // than its count throws here.
           str1 = this.bookWithText[randomBookNumber].chapters[randomChapterNumber].verses[randomVerseNumber];
-        } catch (Exception) {
+        } catch (Exception ex) {
           int num = randomChapterNumber + 1;
           // Indices are zero-based, so 1 is added to match the shown reference.
           MessageBox.Show("Book: " + this.allBooks[randomBookNumber].name + " RCN: " + num.ToString() + " RVN: " + randomVerseNumber.ToString());
-          MessageBox.Show(this.bookWithText[randomBookNumber].chapters[randomChapterNumber].verses[randomVerseNumber]);
+          MessageBox.Show(ex.ToString());
         }
         // Converts to one-based for display, for example indices 2 and 15 give "Genesis 3:16".
         int num1 = randomChapterNumber + 1;

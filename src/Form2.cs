@@ -35,14 +35,16 @@ namespace BibleGen2 {
         for (int index2 = 0; index2 < bookWithText[index1].chapters.Count; ++index2) {
           int num1 = index2 + 1;
           int num2 = bookWithText[index1].chapters[index2].verses.Count;
+          // A chapter that allBooks lacks counts as 0 verses, so it is listed as a mismatch.
+          int num3 = index2 < allBooks[index1].versesPerChapter.Count ? allBooks[index1].versesPerChapter[index2] : 0;
           string str1 = name1 + " Book Index #: " + index1.ToString() + "Chapter #: " + num1.ToString() +
-                        " # of verses: " + allBooks[index1].versesPerChapter[index2].ToString();
+                        " # of verses: " + num3.ToString();
           string str2 = name1 + " Book Index #: " + index1.ToString() + " Chapter #: " + num1.ToString() +
                         " # of verses: " + num2.ToString();
           this.listBox2.Items.Add((object) str2);
           // Only the chapters where the count and the text disagree reach listBox3, each shown as
           // a pair of lines.
-          if (allBooks[index1].versesPerChapter[index2] != num2) {
+          if (num3 != num2) {
             this.listBox3.Items.Add((object) str1);
             this.listBox3.Items.Add((object) str2);
           }

@@ -127,11 +127,12 @@ namespace BibleGen2.Tests {
     }
 
     [Fact]
-    public void StartOpensTheCheckWindowListingChaptersWhoseTextsFallShort() {
-      WriteData(("Genesis", new[] { 1, 2 }, new[] { 1, 1 }), ("Exodus", new[] { 1 }, new[] { 1 }));
+    public void StartOpensTheCheckWindowListingChaptersWhoseTextsFallShortOrHaveNoCount() {
+      WriteData(("Genesis", new[] { 1, 2 }, new[] { 1, 1 }), ("Exodus", new[] { 1 }, new[] { 1, 1 }));
       this.Start("0");
       Form2 check = Application.OpenForms.OfType<Form2>().Single();
-      Assert.Equal(new[] { "Genesis Book Index #: 0Chapter #: 2 # of verses: 2", "Genesis Book Index #: 0 Chapter #: 2 # of verses: 1" },
+      Assert.Equal(new[] { "Genesis Book Index #: 0Chapter #: 2 # of verses: 2", "Genesis Book Index #: 0 Chapter #: 2 # of verses: 1",
+                           "Exodus Book Index #: 1Chapter #: 2 # of verses: 0", "Exodus Book Index #: 1 Chapter #: 2 # of verses: 1" },
                    ((ListBox) check.Controls["listBox3"]).Items.Cast<string>());
     }
   }
