@@ -10,7 +10,7 @@ namespace BibleGen2 {
     private Button button2;
     private Button button3;
     private ListBox listBox1;
-    private System.ComponentModel.IContainer components = (System.ComponentModel.IContainer) null;
+    private System.ComponentModel.IContainer components = null;
 
     protected override void Dispose(bool disposing) {
       if (disposing && this.components != null)
@@ -152,14 +152,14 @@ namespace BibleGen2 {
       this.AutoScaleDimensions = new System.Drawing.SizeF(6f, 13f);
       this.AutoScaleMode = AutoScaleMode.Font;
       this.ClientSize = new System.Drawing.Size(1770, 706);
-      this.Controls.Add((Control) this.listBox1);
-      this.Controls.Add((Control) this.button3);
-      this.Controls.Add((Control) this.button2);
-      this.Controls.Add((Control) this.checkedListBox1);
-      this.Controls.Add((Control) this.label2);
-      this.Controls.Add((Control) this.label1);
-      this.Controls.Add((Control) this.button1);
-      this.Controls.Add((Control) this.menuStrip1);
+      this.Controls.Add(this.listBox1);
+      this.Controls.Add(this.button3);
+      this.Controls.Add(this.button2);
+      this.Controls.Add(this.checkedListBox1);
+      this.Controls.Add(this.label2);
+      this.Controls.Add(this.label1);
+      this.Controls.Add(this.button1);
+      this.Controls.Add(this.menuStrip1);
       this.MainMenuStrip = this.menuStrip1;
       this.Name = "Form1";
       this.Text = "Form1";

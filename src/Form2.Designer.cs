@@ -5,7 +5,7 @@ namespace BibleGen2 {
     private ListBox listBox1;
     private ListBox listBox2;
     private ListBox listBox3;
-    private System.ComponentModel.IContainer components = (System.ComponentModel.IContainer) null;
+    private System.ComponentModel.IContainer components = null;
 
     protected override void Dispose(bool disposing) {
       if (disposing && this.components != null)
@@ -36,9 +36,9 @@ namespace BibleGen2 {
       this.AutoScaleDimensions = new System.Drawing.SizeF(6f, 13f);
       this.AutoScaleMode = AutoScaleMode.Font;
       this.ClientSize = new System.Drawing.Size(1246, 667);
-      this.Controls.Add((Control) this.listBox3);
-      this.Controls.Add((Control) this.listBox2);
-      this.Controls.Add((Control) this.listBox1);
+      this.Controls.Add(this.listBox3);
+      this.Controls.Add(this.listBox2);
+      this.Controls.Add(this.listBox1);
       this.Name = "Form2";
       this.Text = "Form2";
       this.ResumeLayout(false);

@@ -1,5 +1,4 @@
 using System;
-using System.Runtime.CompilerServices;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
 
@@ -26,7 +25,7 @@ namespace BibleGen2 {
           int num1 = allBooks[index1].versesPerChapter[index2];
           this.firstBook.Add(num1);
           string str = name1 + " Chapter #: " + index3.ToString() + " # of verses: " + num1.ToString();
-          this.listBox1.Items.Add((object) str);
+          this.listBox1.Items.Add(str);
         }
       }
       // Second pass: compares counts with actual texts; chapter numbers here start at one.
@@ -41,12 +40,12 @@ namespace BibleGen2 {
                         " # of verses: " + num3.ToString();
           string str2 = name1 + " Book Index #: " + index1.ToString() + " Chapter #: " + num1.ToString() +
                         " # of verses: " + num2.ToString();
-          this.listBox2.Items.Add((object) str2);
+          this.listBox2.Items.Add(str2);
           // Only the chapters where the count and the text disagree reach listBox3, each shown as
           // a pair of lines.
           if (num3 != num2) {
-            this.listBox3.Items.Add((object) str1);
-            this.listBox3.Items.Add((object) str2);
+            this.listBox3.Items.Add(str1);
+            this.listBox3.Items.Add(str2);
           }
         }
       }

@@ -11,7 +11,7 @@ namespace BibleGen2 {
       Application.EnableVisualStyles();
       // This must run before any control is created, so it comes before Form1 is built.
       Application.SetCompatibleTextRenderingDefault(false);
-      Application.Run((Form) new Form1());
+      Application.Run(new Form1());
     }
   }
 }

@@ -1,7 +1,6 @@
 using System.Diagnostics;
 using System.Globalization;
 using System.Resources;
-using System.Runtime.CompilerServices;
 using System.CodeDom.Compiler;
 using System.ComponentModel;
 
