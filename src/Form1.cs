@@ -89,15 +89,12 @@ namespace BibleGen2 {
           // than its count throws here.
           str1 = this.bookWithText[randomBookNumber].chapters[randomChapterNumber].verses[randomVerseNumber];
         } catch (Exception ex) {
-          int num = randomChapterNumber + 1;
           // Indices are zero-based, so 1 is added to match the shown reference.
-          MessageBox.Show("Book: " + this.allBooks[randomBookNumber].name + " RCN: " + num.ToString() + " RVN: " + randomVerseNumber.ToString());
+          MessageBox.Show("Book: " + this.allBooks[randomBookNumber].name + " RCN: " + (randomChapterNumber + 1).ToString() + " RVN: " + randomVerseNumber.ToString());
           MessageBox.Show(ex.ToString());
         }
         // Converts to one-based for display, for example indices 2 and 15 give "Genesis 3:16".
-        int num1 = randomChapterNumber + 1;
-        int num2 = randomVerseNumber + 1;
-        string str2 = this.allBooks[randomBookNumber].name + " " + num1.ToString() + ":" + num2.ToString();
+        string str2 = this.allBooks[randomBookNumber].name + " " + (randomChapterNumber + 1).ToString() + ":" + (randomVerseNumber + 1).ToString();
         // A maximum size with AutoSize lets long verses wrap inside a 400 by 200 area.
         this.label1.MaximumSize = new Size(400, 200);
         this.label1.AutoSize = true;
@@ -166,9 +163,7 @@ namespace BibleGen2 {
     /// this gives 31.
     /// </summary>
     public string getBySplit(string attribute, string line) {
-      string[] strArray1 = line.Split(':');
-      string[] strArray2 = strArray1[1].Split('"');
-      return strArray2[1];
+      return line.Split(':')[1].Split('"')[1];
     }
 
     public int getRandomBookNumber() {
@@ -190,13 +185,10 @@ namespace BibleGen2 {
     public void readFileTwo() {
       try {
         string path = "NKJV_bible.json";
-        string line = "";
         if (File.Exists(path)) {
           using (StreamReader streamReader = new StreamReader(path)) {
-            while (!streamReader.EndOfStream) {
-              line = streamReader.ReadLine();
-              this.checkLineTwo(line);
-            }
+            while (!streamReader.EndOfStream)
+              this.checkLineTwo(streamReader.ReadLine());
           }
           this.test = new Form2();
           this.test.debug(this.allBooks, this.bookWithText);
@@ -215,7 +207,7 @@ namespace BibleGen2 {
     /// </summary>
     private void checkLineTwo(string line) {
       if (line.Contains("name") && !this.insideSecondChaptersArray && !this.insideSecondVersesArray) {
-        string bySplitTwo = this.getBySplitTwo("name", line);
+        this.getBySplitTwo("name", line);
       } else if (line.Contains("chapters")) {
         this.insideSecondChaptersArray = true;
         this.tempBook = new BookWithVerses();
@@ -245,17 +237,13 @@ namespace BibleGen2 {
     }
 
     public string getBySplitTwo(string attribute, string line) {
-      string s = line.Trim();
-      int num = s.Length - 2;
       // Keeps everything after the seventh character of the trimmed line, which assumes a fixed
       // key prefix length.
-      string str1 = s.Substring(7);
-      return str1;
+      return line.Trim().Substring(7);
     }
 
     private void getBooksToGetQuotesFrom() {
       string path = "inclusions.txt";
-      string str1 = "";
       // Creating an empty file lets the read below proceed; an empty file means every book is
       // ticked.
       if (!File.Exists(path))
@@ -267,10 +255,9 @@ namespace BibleGen2 {
             this.checkedListBox1.SetItemChecked(index, true);
         } else {
           string[] strArray = str2.Split(',');
-          int result = 0;
           for (int index = 0; index < strArray.Length; ++index) {
             if (!string.IsNullOrEmpty(strArray[index])) {
-              result = int.Parse(strArray[index]);
+              int result = int.Parse(strArray[index]);
               // Indices are read as ints; an index past the list count throws from SetItemChecked.
               if (!this.booksToGrabFrom.Contains(result))
                 this.checkedListBox1.SetItemChecked(result, true);

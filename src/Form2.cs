@@ -1,30 +1,26 @@
-using System;
-using System.Text.RegularExpressions;
+using System.Collections.Generic;
 using System.Windows.Forms;
 
 namespace BibleGen2 {
   public partial class Form2 : Form {
-    private System.Collections.Generic.List<int> firstBook = new System.Collections.Generic.List<int>();
-    private System.Collections.Generic.List<int> secondBook = new System.Collections.Generic.List<int>();
+    private List<int> firstBook = new List<int>();
+    private List<int> secondBook = new List<int>();
 
     public Form2() {
       this.InitializeComponent();
-      string input = "Then God said, \"Let there be light\"; and there was light.";
-      Regex regex = new Regex("\\w+", RegexOptions.IgnoreCase | RegexOptions.Compiled);
     }
 
     /// <summary>
     /// Books are matched by list index, so bookWithText must not have more books than allBooks.
     /// </summary>
-    public void debug(System.Collections.Generic.List<Book> allBooks, System.Collections.Generic.List<BookWithVerses> bookWithText) {
+    public void debug(List<Book> allBooks, List<BookWithVerses> bookWithText) {
       // First pass: lists each chapter's verse count from allBooks, numbered from zero.
       for (int index1 = 0; index1 < allBooks.Count; ++index1) {
         string name1 = allBooks[index1].name;
         for (int index2 = 0; index2 < allBooks[index1].versesPerChapter.Count; ++index2) {
-          int index3 = index2;
           int num1 = allBooks[index1].versesPerChapter[index2];
           this.firstBook.Add(num1);
-          string str = name1 + " Chapter #: " + index3.ToString() + " # of verses: " + num1.ToString();
+          string str = name1 + " Chapter #: " + index2.ToString() + " # of verses: " + num1.ToString();
           this.listBox1.Items.Add(str);
         }
       }
