@@ -66,12 +66,12 @@ namespace BibleGen2 {
     private void Form1_Closing(object sender, CancelEventArgs e) {
       string path = "inclusions.txt";
       using (StreamWriter streamWriter = new StreamWriter(path)) {
-        string str = "";
+        string line = "";
         // The comma is left off only after the last index.
         for (int index = 0; index < this.checkedListBox1.CheckedIndices.Count; ++index)
-          str = index >= this.checkedListBox1.CheckedIndices.Count - 1 ? str + this.checkedListBox1.CheckedIndices[index].ToString()
-                                                                       : str + this.checkedListBox1.CheckedIndices[index].ToString() + ",";
-        streamWriter.WriteLine(str);
+          line = index >= this.checkedListBox1.CheckedIndices.Count - 1 ? line + this.checkedListBox1.CheckedIndices[index].ToString()
+                                                                         : line + this.checkedListBox1.CheckedIndices[index].ToString() + ",";
+        streamWriter.WriteLine(line);
         streamWriter.Close();
       }
     }
@@ -83,23 +83,23 @@ namespace BibleGen2 {
         int randomBookNumber = this.getRandomBookNumber();
         int randomChapterNumber = this.getRandomChapterNumber(randomBookNumber);
         int randomVerseNumber = this.getRandomVerseNumber(randomBookNumber, randomChapterNumber);
-        string str1 = "";
+        string verseText = "";
         try {
           // Counts come from bible.json and text from NKJV_bible.json; a chapter with fewer texts
           // than its count throws here.
-          str1 = this.bookWithText[randomBookNumber].chapters[randomChapterNumber].verses[randomVerseNumber];
+          verseText = this.bookWithText[randomBookNumber].chapters[randomChapterNumber].verses[randomVerseNumber];
         } catch (Exception ex) {
           // Indices are zero-based, so 1 is added to match the shown reference.
           MessageBox.Show("Book: " + this.allBooks[randomBookNumber].name + " RCN: " + (randomChapterNumber + 1).ToString() + " RVN: " + randomVerseNumber.ToString());
           MessageBox.Show(ex.ToString());
         }
         // Converts to one-based for display, for example indices 2 and 15 give "Genesis 3:16".
-        string str2 = this.allBooks[randomBookNumber].name + " " + (randomChapterNumber + 1).ToString() + ":" + (randomVerseNumber + 1).ToString();
+        string reference = this.allBooks[randomBookNumber].name + " " + (randomChapterNumber + 1).ToString() + ":" + (randomVerseNumber + 1).ToString();
         // A maximum size with AutoSize lets long verses wrap inside a 400 by 200 area.
         this.label1.MaximumSize = new Size(400, 200);
         this.label1.AutoSize = true;
-        this.label1.Text = str1;
-        this.label2.Text = str2;
+        this.label1.Text = verseText;
+        this.label2.Text = reference;
       } else
         MessageBox.Show("Please check a box for at least 1 book to grab a Bible quote from.");
     }
@@ -216,15 +216,15 @@ namespace BibleGen2 {
         this.currentChapter = new Chapter();
         this.tempBook.chapters.Add(this.currentChapter);
       } else if (line.Contains("text") && this.insideSecondVersesArray) {
-        string bySplitTwo = this.getBySplitTwo("text", line);
-        Regex regex1 = new Regex("\\\\");
-        string input = regex1.Replace(bySplitTwo, "");
+        string value = this.getBySplitTwo("text", line);
+        Regex backslash = new Regex("\\\\");
+        string input = backslash.Replace(value, "");
         // Trim returns a new string, so this line leaves input unchanged.
         input.Trim();
         // Drops two characters from the front and two from the end of the value; a value under 4
         // characters throws.
-        string str = input.Substring(2, input.Length - 4);
-        this.tempBook.chapters[this.tempBook.chapters.Count - 1].verses.Add(str);
+        string verse = input.Substring(2, input.Length - 4);
+        this.tempBook.chapters[this.tempBook.chapters.Count - 1].verses.Add(verse);
       } else if (line.Contains("]") && this.insideSecondVersesArray) {
         this.insideSecondVersesArray = false;
         // A verse array closing ends one chapter.
@@ -249,18 +249,18 @@ namespace BibleGen2 {
       if (!File.Exists(path))
         File.Create(path).Dispose();
       using (StreamReader streamReader = new StreamReader(path)) {
-        string str2;
-        if ((str2 = streamReader.ReadLine()) == null) {
+        string line;
+        if ((line = streamReader.ReadLine()) == null) {
           for (int index = 0; index < this.checkedListBox1.Items.Count; ++index)
             this.checkedListBox1.SetItemChecked(index, true);
         } else {
-          string[] strArray = str2.Split(',');
-          for (int index = 0; index < strArray.Length; ++index) {
-            if (!string.IsNullOrEmpty(strArray[index])) {
-              int result = int.Parse(strArray[index]);
+          string[] indices = line.Split(',');
+          for (int index = 0; index < indices.Length; ++index) {
+            if (!string.IsNullOrEmpty(indices[index])) {
+              int bookIndex = int.Parse(indices[index]);
               // Indices are read as ints; an index past the list count throws from SetItemChecked.
-              if (!this.booksToGrabFrom.Contains(result))
-                this.checkedListBox1.SetItemChecked(result, true);
+              if (!this.booksToGrabFrom.Contains(bookIndex))
+                this.checkedListBox1.SetItemChecked(bookIndex, true);
             }
           }
         }
