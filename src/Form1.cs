@@ -8,11 +8,11 @@ using System.Windows.Forms;
 
 namespace BibleGen2 {
   public partial class Form1 : Form {
+    private Book currentBook;
     /// <summary>
     /// Filled by readFileOne; list index N here is the book at index N of checkedListBox1, and the
     /// same index selects the text in bookWithText.
     /// </summary>
-    private Book currentBook;
     private List<Book> allBooks = new List<Book>();
     private Form2 test;
     private bool insideChaptersArray = false;
